@@ -1,0 +1,6 @@
+/// <summary>
+/// It has no members, so it holds no state or behaviour.
+/// </summary>
+class j{
+		
+}
