@@ -35,7 +35,7 @@ public class SoundPlayer : MonoBehaviour {
 				Camera.main.audio.PlayOneShot (clickSound[2]);
 				break;
 			case "Victory":
-				Camera.main.audio.PlayOneShot (clickSound[5]);
+				Camera.main.audio.PlayOneShot (clickSound[4]);
 				break;
 			default:
 				break;

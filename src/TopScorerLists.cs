@@ -14,8 +14,7 @@ public class TopScorerLists : MonoBehaviour {
 	void Start () { 
 	
 	
-		// Scores are cached once here. Updates write PlayerPrefs but not these fields, so getters
-		// and later comparisons keep the values read at start.
+		// Scores are cached here, and read again after each update.
 		getValues();
 		
 	}
@@ -65,6 +64,7 @@ public class TopScorerLists : MonoBehaviour {
 			
 		}
 		
+		getValues();
 	}
 	
 	public	void	topTwoScoreListUpdate(int newScore)
@@ -83,6 +83,7 @@ public class TopScorerLists : MonoBehaviour {
 			
 		}
 		
+		getValues();
 	}
 	
 	public	void	topScorerListUpdate(int newScore)
@@ -95,6 +96,7 @@ public class TopScorerLists : MonoBehaviour {
 			
 		}
 		
+		getValues();
 	}
 	
 	public	int	getFirstPosition()

@@ -17,7 +17,7 @@ public class WeaponSelection : MonoBehaviour {
 		// Each Start resets the stored weapon to NormalMode, so a scene reload drops the earlier
 		// choice.
 		PlayerPrefs.SetString("WeaponMode", "NormalMode");
-		weaponMode	=	"Normal";
+		weaponMode	=	"NormalMode";
 		powerUpsInfo.text	=	"Unlimited";
 		
 	}
@@ -39,7 +39,7 @@ public class WeaponSelection : MonoBehaviour {
 			
 			else if(MissileMode.activeInHierarchy){
 				PlayerPrefs.SetString("WeaponMode", "NormalMode");
-				weaponMode	=	"MissileMode";
+				weaponMode	=	"NormalMode";
 				NormalMode.SetActive(true);
 				powerUpsInfo.text	=	"Unlimited";
 				MissileMode.SetActive(false);
@@ -47,7 +47,7 @@ public class WeaponSelection : MonoBehaviour {
 			
 			else if(ShieldMode.activeInHierarchy){
 				PlayerPrefs.SetString("WeaponMode", "MissileMode");
-				weaponMode	=	"ShieldMode";
+				weaponMode	=	"MissileMode";
 				powerUpsInfo.text	=	"X 3";
 				MissileMode.SetActive(true);
 				ShieldMode.SetActive(false);
@@ -60,7 +60,7 @@ public class WeaponSelection : MonoBehaviour {
 			print("Right Image");
 			if(NormalMode.activeInHierarchy){
 				PlayerPrefs.SetString("WeaponMode", "MissileMode");
-				weaponMode	=	"NormalMode";
+				weaponMode	=	"MissileMode";
 				powerUpsInfo.text	=	"X 3";
 				MissileMode.SetActive(true);
 				NormalMode.SetActive(false);
@@ -68,6 +68,7 @@ public class WeaponSelection : MonoBehaviour {
 		
 			else if(MissileMode.activeInHierarchy){
 				PlayerPrefs.SetString("WeaponMode", "ShieldMode");
+				weaponMode	=	"ShieldMode";
 				powerUpsInfo.text	=	"X 1";
 				MissileMode.SetActive(false);
 				ShieldMode.SetActive(true);
