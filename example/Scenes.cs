@@ -138,8 +138,8 @@ static class Scenes
 		Bar("SensitivitySlider", 0, gamePlay);
 		var pause = Make("pauseScreenHandler").AddComponent<Pause>();
 		pause.gamePlayPanel = gamePlay;
-		pause.pausePanel = survival ? Panel<SurvivalPauseOptions>("PausePanel", false, "Options", "Resume", "Restart", "Menu")
-			: Panel<pauseOptionOnclick>("PausePanel", false, "Options", "Resume", "Restart", "Menu");
+		string[] buttons = { "Options", "Resume", "Restart", "Menu" };
+		pause.pausePanel = survival ? Panel<SurvivalPauseOptions>("PausePanel", false, buttons) : Panel<pauseOptionOnclick>("PausePanel", false, buttons);
 		pause.pausePanel.AddComponent<pauseStart>();
 		if (mountain)
 			Make("Mountain").AddComponent<SurvivalMountain>();
