@@ -93,7 +93,6 @@ public class ModeButtonHandler : MonoBehaviour {
 
 		if(name == "btnModeBack")
 		{
-			soundPlayer.GetComponent<SoundPlayer>().PlaySoundType("Click");
 			animation.Play("anim_btnmodeBack");
 
 		}
@@ -139,13 +138,11 @@ public class ModeButtonHandler : MonoBehaviour {
 		}
 		else if(name 	== 	"btnDesertArena")
 		{
-			soundPlayer.GetComponent<SoundPlayer>().PlaySoundType("Click");
 			animation.Play("desert");
 		}
 		
 		else if(name 	== 	"btnMountainVelly")
 		{
-			soundPlayer.GetComponent<SoundPlayer>().PlaySoundType("Click");
 			animation.Play("mount");
 		}
 		

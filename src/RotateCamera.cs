@@ -12,8 +12,8 @@ public class RotateCamera : MonoBehaviour {
 
 		print (Application.platform);
 
-		turnSpeed = 6;
-		float v = PlayerPrefs.GetFloat ("SliderValue", 0.666f);
+		// Starts from the options menu's sensitivity, by Menu's rule: 3 plus ten times the slider.
+		turnSpeed = PlayerPrefs.GetFloat ("SenstivityValue", 0.333f) * 10 + 3;
 	}
 	void OnSliderChange ( float sliderValue  ){
 		if (sliderValue > 0) {
@@ -46,7 +46,7 @@ public class RotateCamera : MonoBehaviour {
 			
 			mouseOrigin = Input.mousePosition;
 
-			if (transform.rotation.y  < 147) {
+			if (Mathf.DeltaAngle (0, transform.eulerAngles.y) < 147) {
 				isRotating = true;
 			}else
 			{
@@ -66,7 +66,7 @@ public class RotateCamera : MonoBehaviour {
 			// This is the drag offset since the press, in viewport units, so the turn does not
 			// depend on screen resolution.
 			Vector3 pos = Camera.main.ScreenToViewportPoint(Input.mousePosition - mouseOrigin);
-		if (transform.rotation.y  < 147 ) {
+		if (Mathf.DeltaAngle (0, transform.eulerAngles.y) < 147 ) {
 
 				transform.RotateAround (transform.position, transform.right, -pos.y * turnSpeed);
 			transform.RotateAround (transform.position, Vector3.up, pos.x * turnSpeed);

@@ -67,7 +67,6 @@ public class myScript : MonoBehaviour {
 		Camera.main.audio.PlayOneShot(clickSound);
 		if(name == "btnPlay")
 		{
-			Camera.main.audio.PlayOneShot(clickSound);
 			animation.Play("anim_btnPlay");
 		}
 		

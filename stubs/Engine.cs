@@ -145,6 +145,18 @@ namespace UnityEngine
 		public Vector3 forward => rotation * Vector3.forward;
 		public Vector3 right => rotation * Vector3.right;
 
+		/// <summary>The tilt, the turn about the vertical axis and the roll, in degrees from 0 to 360.</summary>
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				Vector3 f = forward, r = right, u = rotation * Vector3.up;
+				return new Vector3(Degrees(Math.Asin(-f.y)), Degrees(Math.Atan2(f.x, f.z)), Degrees(Math.Atan2(r.y, u.y)));
+			}
+		}
+
+		static float Degrees(double radians) => (float)((radians * 180 / Math.PI + 360) % 360);
+
 		public void RotateAround(Vector3 point, Vector3 axis, float angle)
 		{
 			var turn = Quaternion.AngleAxis(angle, axis);

@@ -67,6 +67,8 @@ public class MenuTests : HostTest
 		Run("click btnSetting");
 		Assert.Equal(0.5f, Get<UISlider>("MusicSlider").sliderValue);
 		Assert.Equal(0.5f, Get<UISlider>("SenstivitySlider").sliderValue);
+		Run("load 5", "frames 1");
+		Assert.Equal(8, RotateCamera.turnSpeed);
 	}
 
 	[Fact]

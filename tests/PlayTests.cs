@@ -64,6 +64,8 @@ public class PlayTests : HostTest
 		Run("mouse 400 240 down", "frames 1", "mouse 480 240", "frames 1", "mouse 480 240 up");
 		var forward = Camera.main.transform.forward;
 		Assert.Equal(System.Math.Sin(1.1 * System.Math.PI / 180), forward.x, 4);
+		Run("mouse 400 240 down", "frames 1", "mouse 800 240", "frames 60", "mouse 800 240 up");
+		Assert.InRange(Camera.main.transform.eulerAngles.y, 147, 152.5f);
 	}
 
 	[Fact]
