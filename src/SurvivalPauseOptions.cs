@@ -24,12 +24,12 @@ public class SurvivalPauseOptions : MonoBehaviour {
 	/// </summary>
 	void OnClick() {
 		if (name == "Options"){
-			print(string.Empty+name);
+			print(name);
 		} else if (name == "Resume"){
 			pausePanel.SetActive (false);
 			gamePlayPanel.SetActive (true);
 			Time.timeScale = 1.0f;
-			print(string.Empty+name);
+			print(name);
 		} else if (name == "Restart"){
 			// Time scale is reset before loading, so a paused scale does not carry into the loaded
 			// scene.
@@ -40,11 +40,11 @@ public class SurvivalPauseOptions : MonoBehaviour {
 			} else if (survivalMode.Equals ("SurvivalDesertArena")){
 				Application.LoadLevel(13);
 			}
-			print(string.Empty+name);
+			print(name);
 		} else if (name == "Menu"){
 			Time.timeScale =1.0f;
 			Application.LoadLevel(1);//Load Main Menu Scene
-			print(string.Empty+name);
+			print(name);
 		}
 	}
 }

@@ -38,7 +38,7 @@ public class pauseOptionOnclick : MonoBehaviour {
 		
 		if(name == "Options"){
 			
-			print(""+ name);
+			print(name);
 		}
 		
 		
@@ -48,7 +48,7 @@ public class pauseOptionOnclick : MonoBehaviour {
 			gamePlayPanel.SetActive (true);
 			Time.timeScale = 1;
 			
-			print(""+ name);
+			print(name);
 		}
 		
 		else if(name == "Restart"){
@@ -58,7 +58,7 @@ public class pauseOptionOnclick : MonoBehaviour {
 			// The scene index is the saved level plus 4, so level 1 loads scene 5.
 			Application.LoadLevel (currentLevel + 4);//restarts the current level
 			
-			print(""+ name);
+			print(name);
 		}
 		
 		else if(name == "Menu"){
@@ -66,7 +66,7 @@ public class pauseOptionOnclick : MonoBehaviour {
 			Time.timeScale = 1;
 			Application.LoadLevel (1);//1 is the menu page level
 
-			print(""+ name);
+			print(name);
 		}
 
 	}
