@@ -23,9 +23,9 @@ public class SurvivalScoreHandler : MonoBehaviour {
 		tankDestroyed = GameObject.Find("TankDestroyed").GetComponent<UILabel>();
 		bossesTankDestroyed = GameObject.Find("BossTankDestroyed").GetComponent<UILabel>();
 		totalScore = GameObject.Find("TotalScore").GetComponent<UILabel>();
-		tankDestroyed.text = string.Empty + tank;
-		bossesTankDestroyed.text = string.Empty + bosses;
-		totalScore.text = string.Empty + total;
+		tankDestroyed.text = tank.ToString();
+		bossesTankDestroyed.text = bosses.ToString();
+		totalScore.text = total.ToString();
 	}
 	
 	// Update is called once per frame
