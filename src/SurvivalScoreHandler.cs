@@ -9,8 +9,6 @@ public class SurvivalScoreHandler : MonoBehaviour {
 	private int total;
 	// Use this for initialization
 	void Start () {
-		tank = 0;
-		bosses = 0;
 		total = 0;
 		// Values come from statics set by SurvivalHandler during play.
 		tank = SurvivalHandler.normalTankKilled;

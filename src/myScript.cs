@@ -182,8 +182,6 @@ Application.OpenURL(FACEBOOK_URL +
 	public	void	PlayButtonMethod()
 	{
 		
-		int		currentLevel	=	PlayerPrefs.GetInt("Scene", 2);
-		
 		// Cleared so scene 2 opens on the mode choice.
 		PlayerPrefs.SetString("LevelSelection", "False");
 		
