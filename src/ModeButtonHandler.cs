@@ -5,13 +5,13 @@ public class ModeButtonHandler : MonoBehaviour {
 	private GameObject	gameobjectFinder;
 	
 	private GameObject	ModePanelMid;
-	private GameObject	ModePanelDownn;
+	private GameObject	ModePanelDown;
 	
 	private GameObject	AmbushPanelMid;
-	private GameObject	AmbushPanelDownn;
+	private GameObject	AmbushPanelDown;
 	
 	private GameObject	SurvivalPanelMid;
-	private GameObject	SurvivalPanelDownn;
+	private GameObject	SurvivalPanelDown;
 	private string 		levelSelection;
 	private GameObject	soundPlayer;
 	
@@ -27,13 +27,13 @@ public class ModeButtonHandler : MonoBehaviour {
 		gameobjectFinder				=	GameObject.Find("ModeHandler");
 		
 		ModePanelMid					= 	gameobjectFinder.GetComponent<ModeHandlerScript>().ModePanelMiddle;
-		ModePanelDownn					= 	gameobjectFinder.GetComponent<ModeHandlerScript>().ModePanelDown;
+		ModePanelDown					= 	gameobjectFinder.GetComponent<ModeHandlerScript>().ModePanelDown;
 
 		AmbushPanelMid					= 	gameobjectFinder.GetComponent<ModeHandlerScript>().AmbushPanelMiddle;
-		AmbushPanelDownn				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().AmbushPanelDown;
+		AmbushPanelDown				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().AmbushPanelDown;
 
 		SurvivalPanelMid				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().SurvivalPanelMiddle;
-		SurvivalPanelDownn				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().SurvivalPanelDown;
+		SurvivalPanelDown				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().SurvivalPanelDown;
 		
 		print("LEVEL SELECTION"+levelSelection);
 		// "True" skips the mode choice and opens the Ambush panels straight away.
@@ -56,10 +56,10 @@ public class ModeButtonHandler : MonoBehaviour {
 	public	void	LevelSelectorTrue()
 	{
 		AmbushPanelMid.SetActive(true);
-		AmbushPanelDownn.SetActive(true);
+		AmbushPanelDown.SetActive(true);
 	
 		ModePanelMid.SetActive(false);
-		ModePanelDownn.SetActive(false);
+		ModePanelDown.SetActive(false);
 	}
 	
 	public	void	LevelSelectorFalse()
@@ -102,10 +102,10 @@ public class ModeButtonHandler : MonoBehaviour {
 			PlayerPrefs.SetInt( "Scene", 2);
 			PlayerPrefs.SetString("GameMode", "AmbushEnd");
 			AmbushPanelMid.SetActive(true);
-			AmbushPanelDownn.SetActive(true);
+			AmbushPanelDown.SetActive(true);
 
 			ModePanelMid.SetActive(false);
-			ModePanelDownn.SetActive(false);
+			ModePanelDown.SetActive(false);
 		}
 		
 		else if(name 	== 	"btnSurvival")
@@ -114,10 +114,10 @@ public class ModeButtonHandler : MonoBehaviour {
 			PlayerPrefs.SetInt( "Scene", 3);
 			PlayerPrefs.SetString("GameMode", "SurvivalEnd");
 			ModePanelMid.SetActive(false);
-			ModePanelDownn.SetActive(false);
+			ModePanelDown.SetActive(false);
 			
 			SurvivalPanelMid.SetActive(true);
-			SurvivalPanelDownn.SetActive(true);
+			SurvivalPanelDown.SetActive(true);
 		}
 		
 		else if(name 	== 	"btnBackAmbush")
@@ -131,10 +131,10 @@ public class ModeButtonHandler : MonoBehaviour {
 		{
 			// Survival back swaps panels in place instead of reloading the scene.
 			SurvivalPanelMid.SetActive(false);
-			SurvivalPanelDownn.SetActive(false);
+			SurvivalPanelDown.SetActive(false);
 
 			ModePanelMid.SetActive(true);
-			ModePanelDownn.SetActive(true);
+			ModePanelDown.SetActive(true);
 		}
 		else if(name 	== 	"btnDesertArena")
 		{

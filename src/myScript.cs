@@ -6,7 +6,7 @@ public class myScript : MonoBehaviour {
 	
 	private GameObject	gameobjectFinder;
 	
-	private GameObject	MenuMidlePanel;
+	private GameObject	MenuMiddlePanel;
 	private GameObject	MenuLeftPanel;
 	private GameObject	MenuRightPanel;
 	private GameObject	MenuBackgroundPanel;
@@ -14,7 +14,7 @@ public class myScript : MonoBehaviour {
 	private GameObject	OptionMiddlePanel;
 	private GameObject	OptionDownPanel;
 	private GameObject	OptionBackGroundPanel;
-	private GameObject	exitDialogPanell;
+	private GameObject	exitDialogPanel;
 	private GameObject	InfoPanel;
 	private GameObject	LeaderPanel;
 	
@@ -28,9 +28,9 @@ public class myScript : MonoBehaviour {
 		// Every panel comes from Menu on MenuHandler. Each must be assigned there, or its button
 		// fails.
 		gameobjectFinder				=	GameObject.Find("MenuHandler");
-		exitDialogPanell				= 	gameobjectFinder.GetComponent<Menu>().exitDialoguePanel;
+		exitDialogPanel				= 	gameobjectFinder.GetComponent<Menu>().exitDialoguePanel;
 		MenuBackgroundPanel				= 	gameobjectFinder.GetComponent<Menu>().mainMenuBackgroundPanel;
-		MenuMidlePanel					= 	gameobjectFinder.GetComponent<Menu>().mainMenuMiddlePanel;
+		MenuMiddlePanel					= 	gameobjectFinder.GetComponent<Menu>().mainMenuMiddlePanel;
 		MenuLeftPanel					= 	gameobjectFinder.GetComponent<Menu>().mainMenuLeftPanel;
 		MenuRightPanel					= 	gameobjectFinder.GetComponent<Menu>().mainMenuRightPanel;
 		MenuTitlePanel					= 	gameobjectFinder.GetComponent<Menu>().mainMenuTitlePanel;
@@ -73,19 +73,19 @@ public class myScript : MonoBehaviour {
 		else if(name == "btnExit")
 		{
 			// Hides the menu panels behind the exit dialog; btnNo restores exactly these.
-			MenuMidlePanel.SetActive(false);
+			MenuMiddlePanel.SetActive(false);
 			MenuLeftPanel.SetActive(false);
 			MenuRightPanel.SetActive(false);
-			exitDialogPanell.SetActive(true);
+			exitDialogPanel.SetActive(true);
 			
 		}
 		
 		else if(name == "btnNo")
 		{
-			MenuMidlePanel.SetActive(true);
+			MenuMiddlePanel.SetActive(true);
 			MenuLeftPanel.SetActive(true);
 			MenuRightPanel.SetActive(true);
-			exitDialogPanell.SetActive(false);
+			exitDialogPanel.SetActive(false);
 			
 		}
 		
@@ -97,7 +97,7 @@ public class myScript : MonoBehaviour {
 		
 		else if(name == "btnSetting")
 		{
-			MenuMidlePanel.SetActive(false);
+			MenuMiddlePanel.SetActive(false);
 			MenuLeftPanel.SetActive(false);
 			MenuRightPanel.SetActive(false);
 			MenuBackgroundPanel.SetActive(false);
@@ -128,7 +128,7 @@ public class myScript : MonoBehaviour {
 		 
 		else if(name == "btnLeaderBoard")
 		{
-			MenuMidlePanel.SetActive(false);
+			MenuMiddlePanel.SetActive(false);
 			MenuLeftPanel.SetActive(false);
 			MenuRightPanel.SetActive(false);
 			LeaderPanel.SetActive(true);
@@ -144,7 +144,7 @@ public class myScript : MonoBehaviour {
 		else if(name == "btnInfo")
 		{
 			print("Info Button clicked!!!!");
-			MenuMidlePanel.SetActive(false);
+			MenuMiddlePanel.SetActive(false);
 			MenuLeftPanel.SetActive(false);
 			MenuRightPanel.SetActive(false);
 			InfoPanel.SetActive(true);
