@@ -6,7 +6,7 @@ public class LevelProgressBar : MonoBehaviour {
 	private	int				currentLevel;
 	
 	float timer = 1.0f;
-	float val1 =  0.01f;
+	float progress =  0.01f;
 	
 	// Use this for initialization
 	void Start () {
@@ -23,11 +23,11 @@ public class LevelProgressBar : MonoBehaviour {
 		if(timer <= 0)
 		{
 			 	// Steps once per frame, not per second, so fill time depends on frame rate.
-			 	val1		=	 val1 + 0.01f;
+			 	progress		=	 progress + 0.01f;
 
-				progressBarP.GetComponent<UISlider>().sliderValue = val1;
+				progressBarP.GetComponent<UISlider>().sliderValue = progress;
 			
-			if(val1 >= 1f)
+			if(progress >= 1f)
 			{
 				// Level N loads build index N+4; level 1 loads scene 5.
 				Application.LoadLevel(currentLevel + 4);

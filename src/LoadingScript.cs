@@ -4,7 +4,7 @@ public class LoadingScript : MonoBehaviour {
 	
 	public 	GameObject 		progressBarP;
 	float timer = 2.0f;
-	float val1 =  0.01f;
+	float progress =  0.01f;
 	
 	// Use this for initialization
 	void Start () {
@@ -20,11 +20,11 @@ public class LoadingScript : MonoBehaviour {
 		if(timer <= 0)
 		{
 			 	// After a 2 s wait the bar gains 0.01 per frame, about 99 frames.
-			 	val1		=	 val1 + 0.01f;
+			 	progress		=	 progress + 0.01f;
 
-				progressBarP.GetComponent<UISlider>().sliderValue = val1;
+				progressBarP.GetComponent<UISlider>().sliderValue = progress;
 			
-			if(val1 >= 1f)
+			if(progress >= 1f)
 			{
 				PlayerPrefs.SetInt("Scene", 1);
 				Application.LoadLevel(1);
