@@ -28,14 +28,14 @@ public class Tank : MonoBehaviour {
 	}
 
 
-	public void createPowerup(Vector3 post){
+	public void createPowerup(Vector3 position){
 
 
 		int no = Random.Range (0, powerUps.Length);
 		print (no);
 
 		// The height is fixed at 1.55, whatever the tank's y.
-		GameObject currentPowerup  =(GameObject) Instantiate (powerUps [Random.Range (0,powerUps.Length)],new Vector3(post.x,1.55f,post.z), Quaternion.identity);
+		GameObject currentPowerup  =(GameObject) Instantiate (powerUps [Random.Range (0,powerUps.Length)],new Vector3(position.x,1.55f,position.z), Quaternion.identity);
 
 		Destroy (currentPowerup , 10.0f);
 	}
