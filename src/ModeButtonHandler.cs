@@ -30,7 +30,7 @@ public class ModeButtonHandler : MonoBehaviour {
 		ModePanelDown					= 	gameobjectFinder.GetComponent<ModeHandlerScript>().ModePanelDown;
 
 		AmbushPanelMid					= 	gameobjectFinder.GetComponent<ModeHandlerScript>().AmbushPanelMiddle;
-		AmbushPanelDown				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().AmbushPanelDown;
+		AmbushPanelDown					= 	gameobjectFinder.GetComponent<ModeHandlerScript>().AmbushPanelDown;
 
 		SurvivalPanelMid				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().SurvivalPanelMiddle;
 		SurvivalPanelDown				= 	gameobjectFinder.GetComponent<ModeHandlerScript>().SurvivalPanelDown;

@@ -28,7 +28,7 @@ public class myScript : MonoBehaviour {
 		// Every panel comes from Menu on MenuHandler. Each must be assigned there, or its button
 		// fails.
 		gameobjectFinder				=	GameObject.Find("MenuHandler");
-		exitDialogPanel				= 	gameobjectFinder.GetComponent<Menu>().exitDialoguePanel;
+		exitDialogPanel					= 	gameobjectFinder.GetComponent<Menu>().exitDialoguePanel;
 		MenuBackgroundPanel				= 	gameobjectFinder.GetComponent<Menu>().mainMenuBackgroundPanel;
 		MenuMiddlePanel					= 	gameobjectFinder.GetComponent<Menu>().mainMenuMiddlePanel;
 		MenuLeftPanel					= 	gameobjectFinder.GetComponent<Menu>().mainMenuLeftPanel;
